@@ -1,0 +1,2 @@
+<%@ Control Language="C#" Inherits="Stubs.WebForms.FieldTemplateUserControl" %>
+<asp:Literal runat="server" ID="Literal1" Mode="Encode" Text='<%# RelatedTable.GetDisplayString(FieldValue) %>' />
