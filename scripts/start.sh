@@ -10,6 +10,7 @@ dotnet build "$root/BaseSRS_CPRequest.csproj" -nologo -v q
 bash "$here/scripts/setup-db.sh"
 run=$(mktemp -d /tmp/basesrs.XXXXXX)
 mkdir -p "$run/logs"
+chmod 755 "$run"
 cat > "$run/nginx.conf" <<CONF
 daemon off;
 worker_processes 1;
@@ -36,9 +37,10 @@ http {
 }
 CONF
 fastcgi-mono-server4 /applications=/:"$root" /socket=tcp:127.0.0.1:$fastcgi_port > "$run/logs/fastcgi.log" 2>&1 &
-fastcgi=$!
-trap 'kill $fastcgi 2>/dev/null; rm -rf "$run"' EXIT
+servers=$!
+nginx -c "$run/nginx.conf" &
+servers="$servers $!"
+trap 'kill $servers 2>/dev/null; rm -rf "$run"' EXIT
 trap 'exit 0' INT TERM
 echo "BaseSRS: http://127.0.0.1:$port/Requests/List.aspx (logs in $run/logs)"
-nginx -c "$run/nginx.conf" &
-wait $!
+wait
