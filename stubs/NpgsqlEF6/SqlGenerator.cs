@@ -45,13 +45,7 @@ namespace Stubs.NpgsqlEF6
             if (update != null)
             {
                 var table = Target(update.Target);
-                var sets = update.SetClauses.Cast<DbSetClause>().Select(c => Column(c) + " = " + Scalar(c.Value)).ToList();
-                if (sets.Count == 0)
-                {
-                    // Nothing changes, yet EF counts the row: a key column is set to itself.
-                    var key = Quote(((DbScanExpression)update.Target.Expression).Target.ElementType.KeyMembers[0].Name);
-                    sets.Add(key + " = " + key);
-                }
+                var sets = update.SetClauses.Cast<DbSetClause>().Select(c => Column(c) + " = " + Scalar(c.Value));
                 return "UPDATE " + table + " SET " + string.Join(", ", sets) + " WHERE " + Scalar(update.Predicate) + Returning(update.Returning);
             }
             var delete = tree as DbDeleteCommandTree;
