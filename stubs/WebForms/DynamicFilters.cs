@@ -64,7 +64,7 @@ namespace System.Web.DynamicData
                 ItemTemplate.InstantiateIn(item);
                 var filter = (DynamicFilter)item.FindControl(DynamicFilterContainerId);
                 filter.DataField = column.Name;
-                filter.Column = column;
+                filter.Initialize(dataSource);
                 filters.Add(filter);
                 Controls.Add(item);
                 item.DataBind();
@@ -94,11 +94,13 @@ namespace System.Web.DynamicData
     /// <summary>Loads the filter template of its column from DynamicData/Filters and passes its query and changes on.</summary>
     public class DynamicFilter : Control, IFilterExpressionProvider
     {
+        EntityDataSource dataSource;
+
         public string DataField { get; set; }
 
         public string FilterUIHint { get; set; }
 
-        public MetaColumn Column { get; set; }
+        public MetaColumn Column { get; private set; }
 
         public QueryableFilterUserControl FilterTemplate { get; private set; }
 
@@ -106,7 +108,8 @@ namespace System.Web.DynamicData
 
         public void Initialize(EntityDataSource dataSource)
         {
-            if (Column == null) Column = dataSource.GetTable().GetColumn(DataField);
+            this.dataSource = dataSource;
+            Column = dataSource.GetTable().GetColumn(DataField);
         }
 
         protected override void OnInit(EventArgs e)
@@ -117,7 +120,12 @@ namespace System.Web.DynamicData
             FilterTemplate = (QueryableFilterUserControl)Page.LoadControl(VirtualPathUtility.Combine(Column.Model.DynamicDataFolderVirtualPath, "Filters/" + name + ".ascx"));
             FilterTemplate.ID = "FilterTemplate";
             FilterTemplate.Column = Column;
-            FilterTemplate.FilterChanged += (sender, args) => { if (FilterChanged != null) FilterChanged(this, args); };
+            FilterTemplate.FilterChanged += (sender, args) =>
+            {
+                // The data source's rows change with the filter, so the grid binds them again.
+                dataSource.RaiseViewChanged();
+                if (FilterChanged != null) FilterChanged(this, args);
+            };
             Controls.Add(FilterTemplate);
         }
 

@@ -91,6 +91,12 @@ namespace System.Web.UI.WebControls
             base.OnUnload(e);
         }
 
+        /// <summary>Tells the bound controls that the rows changed (a filter changed).</summary>
+        public void RaiseViewChanged()
+        {
+            ((EntityDataSourceView)GetView("DefaultView")).RaiseChanged();
+        }
+
         internal IQueryable OnQueryCreated(IQueryable query)
         {
             var args = new QueryCreatedEventArgs { Query = query };
@@ -115,6 +121,11 @@ namespace System.Web.UI.WebControls
             : base(owner, "DefaultView")
         {
             this.owner = owner;
+        }
+
+        internal void RaiseChanged()
+        {
+            OnDataSourceViewChanged(EventArgs.Empty);
         }
 
         public override bool CanPage { get { return true; } }

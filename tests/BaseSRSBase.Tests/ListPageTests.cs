@@ -91,6 +91,9 @@ namespace BaseSRSBase.Tests
             var filter = PriorityFilter(page);
             var filtered = site.PostBack("/Requests/List.aspx", page, filter, "", new Dictionary<string, string> { { filter, "P2" } });
             Assert.Equal(new[] { "2 Second request Low" }, Site.Rows(filtered));
+
+            var all = site.PostBack("/Requests/List.aspx", filtered, filter, "", new Dictionary<string, string> { { filter, "" } });
+            Assert.Equal(10, Site.Rows(all).Count);
         }
 
         [Fact]
