@@ -27,7 +27,6 @@ namespace System.Web.DynamicData
 
         public override void SetContext(Control owner, EntityDataSource dataSource)
         {
-            base.SetContext(owner, dataSource);
             provider = (IFilterExpressionProvider)owner.NamingContainer.FindControl(ControlID);
             provider.Initialize(dataSource);
         }
@@ -98,8 +97,6 @@ namespace System.Web.DynamicData
 
         public string DataField { get; set; }
 
-        public string FilterUIHint { get; set; }
-
         public MetaColumn Column { get; private set; }
 
         public QueryableFilterUserControl FilterTemplate { get; private set; }
@@ -116,7 +113,7 @@ namespace System.Web.DynamicData
         {
             base.OnInit(e);
             if (Column == null) return;
-            var name = !string.IsNullOrEmpty(FilterUIHint) ? FilterUIHint : Column is MetaForeignKeyColumn ? "ForeignKey" : Column.ColumnType.Name;
+            var name = Column is MetaForeignKeyColumn ? "ForeignKey" : Column.ColumnType.Name;
             FilterTemplate = (QueryableFilterUserControl)Page.LoadControl(VirtualPathUtility.Combine(Column.Model.DynamicDataFolderVirtualPath, "Filters/" + name + ".ascx"));
             FilterTemplate.ID = "FilterTemplate";
             FilterTemplate.Column = Column;

@@ -10,7 +10,6 @@ namespace System.Web.UI.WebControls
     using System.Data.Entity.Core.Objects;
     using System.Linq;
     using System.Linq.Expressions;
-    using System.Web.Compilation;
     using System.Web.DynamicData;
     using System.Web.UI;
 
@@ -27,7 +26,6 @@ namespace System.Web.UI.WebControls
         ObjectContext selectContext;
         readonly ParameterCollection whereParameters = new ParameterCollection();
 
-        public string ContextTypeName { get; set; }
         public string EntityTypeFilter { get; set; }
         public string Include { get; set; }
         public bool EnableDelete { get; set; }
@@ -48,10 +46,10 @@ namespace System.Web.UI.WebControls
             set { entitySetName = value; }
         }
 
-        /// <summary>The context named by ContextTypeName, else the context of the route's table.</summary>
+        /// <summary>The context set here, else the context of the route's table.</summary>
         public Type ContextType
         {
-            get { return contextType ?? (ContextTypeName != null ? BuildManager.GetType(ContextTypeName, true) : RouteTable().DataContextType); }
+            get { return contextType ?? RouteTable().DataContextType; }
             set { contextType = value; }
         }
 

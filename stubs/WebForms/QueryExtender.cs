@@ -40,12 +40,7 @@ namespace System.Web.UI.WebControls.Expressions
 
     public abstract class DataSourceExpression
     {
-        public Control Owner { get; private set; }
-
-        public virtual void SetContext(Control owner, EntityDataSource dataSource)
-        {
-            Owner = owner;
-        }
+        public abstract void SetContext(Control owner, EntityDataSource dataSource);
 
         public abstract IQueryable GetQueryable(IQueryable source);
     }

@@ -86,6 +86,16 @@ namespace BaseSRSBase.Tests
         }
 
         [Fact]
+        public void QueryTheProviderCannotTranslateFailsNamingTheExpressionKind()
+        {
+            using (var context = new srsremoteEntities())
+            {
+                var error = Assert.Throws<EntityCommandCompilationException>(() => context.Requests.Where(r => r.Description.Length > 3).ToList());
+                Assert.Equal("Expression kind Function is not supported.", error.InnerException.Message);
+            }
+        }
+
+        [Fact]
         public void DeletingAReferencedPriorityFailsWithTheForeignKeyErrorAndKeepsTheRows()
         {
             using (var context = new srsremoteEntities())
