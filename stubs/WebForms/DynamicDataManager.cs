@@ -1,6 +1,7 @@
 // Stand-ins for the ASP.NET 4 Dynamic Data pieces whose Mono versions fall short: a DynamicDataManager that
 // registers the controls of its DataControls, with the grid's keys and fields that load their templates,
-// and a DynamicValidator that shows the data source's exceptions.
+// a DynamicValidator that shows the data source's exceptions, and a route handler that records the
+// request's table.
 namespace Stubs.WebForms
 {
     using System;

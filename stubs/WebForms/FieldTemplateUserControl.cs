@@ -3,7 +3,6 @@
 namespace Stubs.WebForms
 {
     using System;
-    using System.Linq;
     using System.Web.DynamicData;
     using System.Web.Routing;
     using System.Web.UI;
