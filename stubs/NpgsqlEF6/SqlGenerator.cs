@@ -123,8 +123,6 @@ namespace Stubs.NpgsqlEF6
                         var limit = (DbLimitExpression)e;
                         return Wrap(limit.Argument.Bind(), from => "SELECT * FROM " + from + " LIMIT " + Scalar(limit.Limit));
                     }
-                case DbExpressionKind.Distinct:
-                    return Wrap(((DbDistinctExpression)e).Argument.Bind(), from => "SELECT DISTINCT * FROM " + from);
                 case DbExpressionKind.Project:
                     {
                         var project = (DbProjectExpression)e;
@@ -133,26 +131,11 @@ namespace Stubs.NpgsqlEF6
                     }
                 case DbExpressionKind.InnerJoin:
                 case DbExpressionKind.LeftOuterJoin:
-                case DbExpressionKind.FullOuterJoin:
                     {
                         var join = (DbJoinExpression)e;
-                        var keyword = e.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER JOIN " : e.ExpressionKind == DbExpressionKind.LeftOuterJoin ? " LEFT OUTER JOIN " : " FULL OUTER JOIN ";
+                        var keyword = e.ExpressionKind == DbExpressionKind.InnerJoin ? " INNER JOIN " : " LEFT OUTER JOIN ";
                         var from = Bind(join.Left) + keyword + Bind(join.Right) + " ON " + Scalar(join.JoinCondition);
                         return Select(Row(join.Left, join.Right), Element(e), " FROM " + from);
-                    }
-                case DbExpressionKind.CrossJoin:
-                    {
-                        var join = (DbCrossJoinExpression)e;
-                        var from = string.Join(" CROSS JOIN ", join.Inputs.Select(Bind).ToList());
-                        return Select(Row(join.Inputs.ToArray()), Element(e), " FROM " + from);
-                    }
-                case DbExpressionKind.CrossApply:
-                case DbExpressionKind.OuterApply:
-                    {
-                        var apply = (DbApplyExpression)e;
-                        var from = Bind(apply.Input) + (e.ExpressionKind == DbExpressionKind.CrossApply ? " CROSS JOIN LATERAL " : " LEFT OUTER JOIN LATERAL ") + Bind(apply.Apply)
-                            + (e.ExpressionKind == DbExpressionKind.OuterApply ? " ON TRUE" : "");
-                        return Select(Row(apply.Input, apply.Apply), Element(e), " FROM " + from);
                     }
                 case DbExpressionKind.GroupBy:
                     {
@@ -186,9 +169,9 @@ namespace Stubs.NpgsqlEF6
             return ((CollectionType)e.ResultType.EdmType).TypeUsage;
         }
 
-        Dictionary<string, object> Row(params DbExpressionBinding[] bindings)
+        Dictionary<string, object> Row(DbExpressionBinding left, DbExpressionBinding right)
         {
-            return bindings.ToDictionary(b => b.VariableName, b => scope[b.VariableName]);
+            return new Dictionary<string, object> { { left.VariableName, scope[left.VariableName] }, { right.VariableName, scope[right.VariableName] } };
         }
 
         Rel Wrap(DbExpressionBinding input, Func<string, string> select)
@@ -326,29 +309,11 @@ namespace Stubs.NpgsqlEF6
                         var binary = (DbBinaryExpression)e;
                         return "(" + Scalar(binary.Left) + " " + Operators[e.ExpressionKind] + " " + Scalar(binary.Right) + ")";
                     }
-                case DbExpressionKind.Plus:
-                case DbExpressionKind.Minus:
-                case DbExpressionKind.Multiply:
-                case DbExpressionKind.Divide:
-                case DbExpressionKind.Modulo:
-                    {
-                        var arithmetic = (DbArithmeticExpression)e;
-                        return "(" + Scalar(arithmetic.Arguments[0]) + " " + Operators[e.ExpressionKind] + " " + Scalar(arithmetic.Arguments[1]) + ")";
-                    }
-                case DbExpressionKind.UnaryMinus:
-                    return "(-" + Scalar(((DbArithmeticExpression)e).Arguments[0]) + ")";
                 case DbExpressionKind.Case:
                     {
                         var caseExpression = (DbCaseExpression)e;
                         var whens = caseExpression.When.Select((w, i) => " WHEN " + Scalar(w) + " THEN " + Scalar(caseExpression.Then[i]));
                         return "CASE" + string.Concat(whens) + " ELSE " + Scalar(caseExpression.Else) + " END";
-                    }
-                case DbExpressionKind.Cast:
-                    return "CAST(" + Scalar(((DbCastExpression)e).Argument) + " AS " + StoreTypeName(e.ResultType) + ")";
-                case DbExpressionKind.Like:
-                    {
-                        var like = (DbLikeExpression)e;
-                        return "(" + Scalar(like.Argument) + " LIKE " + Scalar(like.Pattern) + (like.Escape.ExpressionKind == DbExpressionKind.Null ? "" : " ESCAPE " + Scalar(like.Escape)) + ")";
                     }
                 default:
                     throw new NotSupportedException("Expression kind " + e.ExpressionKind + " is not supported.");
@@ -361,8 +326,6 @@ namespace Stubs.NpgsqlEF6
             { DbExpressionKind.Equals, "=" }, { DbExpressionKind.NotEquals, "<>" },
             { DbExpressionKind.LessThan, "<" }, { DbExpressionKind.LessThanOrEquals, "<=" },
             { DbExpressionKind.GreaterThan, ">" }, { DbExpressionKind.GreaterThanOrEquals, ">=" },
-            { DbExpressionKind.Plus, "+" }, { DbExpressionKind.Minus, "-" }, { DbExpressionKind.Multiply, "*" },
-            { DbExpressionKind.Divide, "/" }, { DbExpressionKind.Modulo, "%" },
         };
 
         static object Null(TypeUsage type)
@@ -391,12 +354,9 @@ namespace Stubs.NpgsqlEF6
             {
                 case PrimitiveTypeKind.Int32: return "int4";
                 case PrimitiveTypeKind.Int64: return "int8";
-                case PrimitiveTypeKind.Int16: return "int2";
                 case PrimitiveTypeKind.Boolean: return "bool";
                 case PrimitiveTypeKind.String: return "text";
                 case PrimitiveTypeKind.Binary: return "bytea";
-                case PrimitiveTypeKind.Decimal: return "numeric";
-                case PrimitiveTypeKind.Double: return "float8";
                 default: throw new NotSupportedException("Type " + type.EdmType.Name + " is not supported.");
             }
         }

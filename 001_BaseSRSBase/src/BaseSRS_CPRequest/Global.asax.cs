@@ -11,11 +11,6 @@ namespace BaseSRS_CPRequest
     {
         static readonly MetaModel DefaultModel = new MetaModel();
 
-        public static MetaModel Model
-        {
-            get { return DefaultModel; }
-        }
-
         protected void Application_Start(object sender, EventArgs e)
         {
             // Every table of srsremoteEntities is scaffolded; {table}/{action}.aspx opens the action's page template.
