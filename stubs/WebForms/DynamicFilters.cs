@@ -150,8 +150,7 @@ namespace System.Web.DynamicData
             {
                 object value;
                 var values = Column.Table.GetColumnValuesFromRoute(Context);
-                var foreignKey = Column as MetaForeignKeyColumn;
-                var name = foreignKey != null ? Column.Provider.Association.ForeignKeyNames[0] : Column.Name;
+                var name = Column is MetaForeignKeyColumn ? Column.Provider.Association.ForeignKeyNames[0] : Column.Name;
                 return values.TryGetValue(name, out value) && value != null ? value.ToString() : null;
             }
         }

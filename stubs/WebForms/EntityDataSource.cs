@@ -134,21 +134,19 @@ namespace System.Web.UI.WebControls
         protected override IEnumerable ExecuteSelect(DataSourceSelectArguments arguments)
         {
             var context = owner.SelectContext();
-            var set = context.MetadataWorkspace.GetEntityContainer(context.DefaultContainerName, DataSpace.CSpace).GetEntitySetByName(owner.EntitySetName, false);
-            var setType = Stubs.WebForms.EntityDataModelProvider.ClrType(context.MetadataWorkspace, set.ElementType);
-            var query = (IQueryable)typeof(ObjectContext).GetMethod("CreateObjectSet", new[] { typeof(string) })
-                .MakeGenericMethod(setType).Invoke(context, new object[] { set.Name });
+            var table = owner.GetTable();
+            var query = table.Provider.GetQuery(context);
             foreach (var path in (owner.Include ?? "").Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 query = (IQueryable)query.GetType().GetMethod("Include", new[] { typeof(string) }).Invoke(query, new object[] { path.Trim() });
             }
-            if (!string.IsNullOrEmpty(owner.EntityTypeFilter) && owner.EntityTypeFilter != setType.Name)
+            if (!string.IsNullOrEmpty(owner.EntityTypeFilter) && owner.EntityTypeFilter != table.EntityType.Name)
             {
                 var filterType = context.MetadataWorkspace.GetItems<EntityType>(DataSpace.CSpace).First(t => t.Name == owner.EntityTypeFilter);
                 query = Call("OfType", query, Stubs.WebForms.EntityDataModelProvider.ClrType(context.MetadataWorkspace, filterType));
             }
             query = owner.OnQueryCreated(query);
-            var sort = string.IsNullOrEmpty(arguments.SortExpression) ? string.Join(",", set.ElementType.KeyMembers.Select(k => k.Name)) : arguments.SortExpression;
+            var sort = string.IsNullOrEmpty(arguments.SortExpression) ? string.Join(",", table.PrimaryKeyColumns.Select(c => c.Name)) : arguments.SortExpression;
             var first = true;
             foreach (var clause in sort.Split(','))
             {

@@ -28,11 +28,12 @@ namespace BaseSRS_CPRequest
                     DropDownList1.Items.Add(new ListItem(parent.GetDisplayString(row), parent.GetPrimaryKeyString(row)));
                 }
             }
-            if (!IsPostBack && DefaultValue != null)
+            var defaultValue = IsPostBack ? null : DefaultValue;
+            if (defaultValue != null)
             {
                 // A value from the route that no parent row has still filters (to no rows).
-                if (DropDownList1.Items.FindByValue(DefaultValue) == null) DropDownList1.Items.Add(DefaultValue);
-                DropDownList1.SelectedValue = DefaultValue;
+                if (DropDownList1.Items.FindByValue(defaultValue) == null) DropDownList1.Items.Add(defaultValue);
+                DropDownList1.SelectedValue = defaultValue;
             }
         }
 
