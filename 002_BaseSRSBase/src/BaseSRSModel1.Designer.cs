@@ -660,7 +660,7 @@ namespace BaseSRSBase
             {
                 OnSubmittedChanging(value);
                 ReportPropertyChanging("Submitted");
-                _Submitted = StructuralObject.SetValidValue(value, true);
+                _Submitted = StructuralObject.SetValidValue(value, false);
                 ReportPropertyChanged("Submitted");
                 OnSubmittedChanged();
             }
