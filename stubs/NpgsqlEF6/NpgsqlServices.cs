@@ -65,23 +65,22 @@ namespace Stubs.NpgsqlEF6
 
         public override TypeUsage GetEdmType(TypeUsage storeType)
         {
-            var edmType = PrimitiveType.GetEdmPrimitiveType(((PrimitiveType)storeType.EdmType).PrimitiveTypeKind);
-            switch (edmType.PrimitiveTypeKind)
-            {
-                case PrimitiveTypeKind.String: return TypeUsage.CreateStringTypeUsage(edmType, true, false);
-                case PrimitiveTypeKind.Binary: return TypeUsage.CreateBinaryTypeUsage(edmType, false);
-                default: return TypeUsage.CreateDefaultTypeUsage(edmType);
-            }
+            return Usage(PrimitiveType.GetEdmPrimitiveType(((PrimitiveType)storeType.EdmType).PrimitiveTypeKind));
         }
 
         public override TypeUsage GetStoreType(TypeUsage edmType)
         {
-            var storeType = StoreTypeNameToStorePrimitiveType[SqlGenerator.StoreTypeName(edmType)];
-            switch (storeType.PrimitiveTypeKind)
+            return Usage(StoreTypeNameToStorePrimitiveType[SqlGenerator.StoreTypeName(edmType)]);
+        }
+
+        /// <summary>Strings are unicode and unbounded, binary data unbounded.</summary>
+        static TypeUsage Usage(PrimitiveType type)
+        {
+            switch (type.PrimitiveTypeKind)
             {
-                case PrimitiveTypeKind.String: return TypeUsage.CreateStringTypeUsage(storeType, true, false);
-                case PrimitiveTypeKind.Binary: return TypeUsage.CreateBinaryTypeUsage(storeType, false);
-                default: return TypeUsage.CreateDefaultTypeUsage(storeType);
+                case PrimitiveTypeKind.String: return TypeUsage.CreateStringTypeUsage(type, true, false);
+                case PrimitiveTypeKind.Binary: return TypeUsage.CreateBinaryTypeUsage(type, false);
+                default: return TypeUsage.CreateDefaultTypeUsage(type);
             }
         }
 

@@ -58,9 +58,9 @@ namespace Stubs.NpgsqlEF6
 
         string Target(DbExpressionBinding target)
         {
-            var set = (EntitySet)((DbScanExpression)target.Expression).Target;
-            scope[target.VariableName] = set.ElementType.Properties.ToDictionary(p => p.Name, p => (object)Quote(p.Name));
-            return Table(set);
+            var rel = Relation(target.Expression);
+            scope[target.VariableName] = rel.Shape;
+            return rel.From;
         }
 
         static string Table(EntitySetBase set)
@@ -192,8 +192,7 @@ namespace Stubs.NpgsqlEF6
 
         static object Qualify(object shape, string alias)
         {
-            var row = shape as Dictionary<string, object>;
-            return row == null ? alias + "." + shape : (object)row.ToDictionary(p => p.Key, p => Qualify(p.Value, alias));
+            return Map(shape, column => alias + "." + column);
         }
 
         Rel Select(object value, TypeUsage type, string rest)

@@ -9,13 +9,7 @@ namespace System.Web.DynamicData
 
     public static class DynamicDataRouteExtensions
     {
-        class Binding
-        {
-            public MetaTable Table;
-            public IDictionary<string, object> DefaultValues;
-        }
-
-        static readonly ConditionalWeakTable<INamingContainer, Binding> bindings = new ConditionalWeakTable<INamingContainer, Binding>();
+        static readonly ConditionalWeakTable<INamingContainer, IDictionary<string, object>> defaultValuesOf = new ConditionalWeakTable<INamingContainer, IDictionary<string, object>>();
 
         /// <summary>The values the route and the query string give for the table's columns.</summary>
         public static IDictionary<string, object> GetColumnValuesFromRoute(this MetaTable table, HttpContext context)
@@ -31,18 +25,18 @@ namespace System.Web.DynamicData
             return values;
         }
 
-        /// <summary>Binds the table and its default values (such as the route's column values) to a data control.</summary>
+        /// <summary>Binds the default values (such as the route's column values) to a data control; its table comes from its data source.</summary>
         public static void SetMetaTable(this INamingContainer control, MetaTable table, IDictionary<string, object> defaultValues)
         {
-            bindings.Remove(control);
-            bindings.Add(control, new Binding { Table = table, DefaultValues = defaultValues });
+            defaultValuesOf.Remove(control);
+            if (defaultValues != null) defaultValuesOf.Add(control, defaultValues);
         }
 
         /// <summary>The default values bound by SetMetaTable; empty when none were.</summary>
         public static IDictionary<string, object> GetDefaultValues(this INamingContainer control)
         {
-            Binding binding;
-            return bindings.TryGetValue(control, out binding) && binding.DefaultValues != null ? binding.DefaultValues : new Dictionary<string, object>();
+            IDictionary<string, object> defaultValues;
+            return defaultValuesOf.TryGetValue(control, out defaultValues) ? defaultValues : new Dictionary<string, object>();
         }
     }
 
