@@ -10,4 +10,4 @@ as_postgres "-tc \"SELECT 1 FROM pg_roles WHERE rolname = 'srs'\"" | grep -q 1 \
   || as_postgres "-c \"CREATE ROLE srs LOGIN PASSWORD 'srs'\""
 as_postgres "-tc \"SELECT 1 FROM pg_database WHERE datname = 'srsremote'\"" | grep -q 1 \
   || as_postgres "-c \"CREATE DATABASE srsremote OWNER srs\""
-PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=srs psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U srs -d srsremote -f "$here/002_BaseSRSBase/src/BaseSRSModel1.sql"
+PGOPTIONS="-c client_min_messages=warning" PGPASSWORD=srs psql -v ON_ERROR_STOP=1 -q -h 127.0.0.1 -U srs -d srsremote -f "$here/BaseSRSBase/BaseSRSModel1.sql"

@@ -5,7 +5,7 @@ set -euo pipefail
 here=$(cd "$(dirname "$0")/.." && pwd)
 port=${BASESRS_PORT:-8080}
 fastcgi_port=${BASESRS_FASTCGI_PORT:-9001}
-root="$here/001_BaseSRSBase/src/BaseSRS_CPRequest"
+root="$here/BaseSRS_CPRequest"
 dotnet build "$root/BaseSRS_CPRequest.csproj" -nologo -v q
 bash "$here/scripts/setup-db.sh"
 run=$(mktemp -d /tmp/basesrs.XXXXXX)
